@@ -80,7 +80,7 @@ public class AdManager : MonoBehaviour
 						}
 					}
 			
-				} else if (AdConstants.currentState == AdConstants.States.OnGameover) {	
+				} else if (AdConstants.currentState == AdConstants.States.OnGameOver) {	
 					if (AdConstants.fOnGameoverShowAfterCount >= findRandomNumber ()) {
 						AdConstants.shouldAdDisplay = true;
 						for (int i=1; i<7; i++) {

@@ -12,6 +12,7 @@ public class CountrySelectionButtonListener : MonoBehaviour {
 	void OnClick(){
 		// The button's name is its team code, set by CountrySelectionMenuListener.
 		LevelSelectionManager.instance.selectedOponentCountry = this.gameObject.name;
+		ControllerScript.team2 = this.gameObject.name;
 		Debug.Log("--->>>> " + LevelSelectionManager.instance.selectedOponentCountry);	
 		ControllerScript.LoadGamePlayScene();
 	}

@@ -9,36 +9,36 @@ public class MapSelectionMenuListener : MonoBehaviour {
 
 	public void oneButtonClicked()
 	{
-		openTeamSelectionMenuForContinent(1);
+		openTeamSelectionMenuForContinent(0);
 	}
 
 	public void twoButtonClicked()
 	{
-		openTeamSelectionMenuForContinent(2);
+		openTeamSelectionMenuForContinent(1);
 	}
 
 	
 	public void threeButtonClicked()
 	{
-		openTeamSelectionMenuForContinent(3);
+		openTeamSelectionMenuForContinent(2);
 		
 	}
 
 	public void fourButtonClicked()
 	{
-		openTeamSelectionMenuForContinent(4);
+		openTeamSelectionMenuForContinent(3);
 		
 	}
 
 	public void fiveButtonClicked()
 	{
-		openTeamSelectionMenuForContinent(5);
+		openTeamSelectionMenuForContinent(4);
 		
 	}
 
 	public void sixButtonClicked()
 	{
-		openTeamSelectionMenuForContinent(6);
+		openTeamSelectionMenuForContinent(5);
 		
 	}
 
@@ -50,7 +50,7 @@ public class MapSelectionMenuListener : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Each continent button stores its number (1 to 6) as the selected map before the country
+	/// Each continent button stores its continent index (0 to 5) as the selected map before the country
 	/// selection menu takes over.
 	/// </summary>
 	private void openTeamSelectionMenuForContinent(int continentNumber)

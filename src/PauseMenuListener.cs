@@ -24,9 +24,9 @@ public class PauseMenuListener : MonoBehaviour {
 	
 	public void EndMatchButtonClicked() {
 		
-		// Friendly matches quit at once, while other modes ask for confirmation through the alert
+		// Quick matches quit at once, while other modes ask for confirmation through the alert
 		// dialog.
-		if(GameModeManager.mode == GameModeManager.GAMEMODE_TYPE.FRIENDLY) {
+		if(GameModeManager.mode == GameModeManager.GameMode.QUICK_MATCH) {
 			Time.timeScale = 1f;
 			mobileJoystick.SetActive(true);
 			Application.LoadLevel("MainMenuScene");

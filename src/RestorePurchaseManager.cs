@@ -7,6 +7,8 @@ public class RestorePurchaseManager : MonoBehaviour {
 	}
 	
 	public void RestorePurchaseButtonClicked(){
+		IOS_StoreKitManagerScript.itemRestoreSuccessfullEvent += restoreSuccessfull;
+		IOS_StoreKitManagerScript.RestoreProducts();
 	}
 	/// <summary>
 	/// Matched by substring, so one string can grant several items; unlock-all grants all three
@@ -33,7 +35,7 @@ public class RestorePurchaseManager : MonoBehaviour {
 	/// <summary>
 	/// Detaches restoreSuccessfull from the store restore event.
 	/// </summary>
-	private void Destroy(){
+	private void OnDestroy(){
 		IOS_StoreKitManagerScript.itemRestoreSuccessfullEvent -= restoreSuccessfull;
 	}
 }

@@ -125,7 +125,7 @@ public class SettingsMenuListener : MonoBehaviour {
 				// instead of opening the board.
 				if(GooglePlayConnection.state != GPConnectionState.STATE_CONNECTED)
 				{
-					GameObject.FindGameObjectWithTag("UI").GetComponent<GooglePlayServicesManager>().intializeGooglePlayServices("leaderboard");
+					GameObject.FindGameObjectWithTag("GooglePlayServices").GetComponent<GooglePlayServicesManager>().intializeGooglePlayServices("leaderboard");
 				}
 				else
 				{

@@ -131,7 +131,7 @@ public class SummaryMenuManager : MonoBehaviour {
 		else
 		{
 		
-		if(GameModeManager.mode == GameModeManager.GameMode.QUICK_GAME)
+		if(GameModeManager.mode == GameModeManager.GameMode.QUICK_MATCH)
 		{
 			Instantiate(Resources.Load("SubMenus/MatchEndMenu_Quick"));
 		}

@@ -105,13 +105,17 @@ public class TeamSelectionMenuListener : MonoBehaviour {
 	
 	public void nextButtonClicked()
 	{
-		if(GameModeManager.mode == GameModeManager.GameMode.QUICK_GAME)
+		if(GameModeManager.mode == GameModeManager.GameMode.QUICK_MATCH)
 		{
 			Instantiate(Resources.Load("Menus/VersusMenu"));
 		}
 		else if(GameModeManager.mode == GameModeManager.GameMode.TOURNAMENT)
 		{
 			Instantiate(Resources.Load("Menus/TorunamentLevelsMenu"));
+		}
+		else if(GameModeManager.mode == GameModeManager.GameMode.LEAGUE)
+		{
+			Instantiate(Resources.Load("Menus/MapSelectionMenu"));
 		}
 		Destroy(transform.root.gameObject);
 	}
