@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -23,6 +24,12 @@ public abstract class GameTest : IDisposable {
 		GameConstants.isfirstTime = true;
 		GameConstants.isHalfTimeAnimationRunning = false;
 		StoreItemsManagerScript.perfectSnatchAvailableCount = 0;
+		// The static events start empty, as at a new start of the game.
+		foreach (Type type in new Type[] { typeof(GameBillingManager), typeof(IOS_StoreKitManagerScript), typeof(AlertDialogManager) }) {
+			foreach (EventInfo e in type.GetEvents()) {
+				type.GetField(e.Name, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+			}
+		}
 	}
 
 	public void Dispose() {

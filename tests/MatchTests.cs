@@ -216,6 +216,7 @@ public class MatchTests : GameTest {
 		HudButtonListener hud = Find<HudButtonListener>();
 		hud.sphere.owner = GameObject.FindGameObjectWithTag("PlayerTeam1");
 		StoreItemsManagerScript.perfectSnatchAvailableCount = 1;
+		ControllerScript.playerForceSnatchEnabled = false;
 		hud.snatchButtonClicked();
 		Assert.False(ControllerScript.playerForceSnatchEnabled);
 		hud.sphere.owner = GameObject.FindGameObjectWithTag("PlayerTeam2");

@@ -57,11 +57,13 @@ namespace UnityEngine {
 			assets[path] = asset;
 		}
 
-		// A clean scene, clean prefs, and the clock at zero.
+		// A clean scene (what was there is destroyed, as at quitting), clean prefs, and the clock at
+		// zero.
 		public static void Reset() {
 			foreach (GameObject go in objects.ToArray()) {
-				go.destroyed = true;
-				go.components.ForEach(c => c.destroyed = true);
+				if (go.transform.parent == null) {
+					destroy(go);
+				}
 			}
 			objects.Clear();
 			destroyQueue.Clear();
