@@ -367,6 +367,8 @@ public class MenuTests : GameTest {
 
 		menu.facebookButtonClicked();
 		Assert.Contains("OpenURL " + GameConstants.FACEBOOK_PAGE_LINK, Host.shown);
+		menu.rateusButtonClicked();
+		Assert.True(ControllerScript.hasUserRatedApp());
 		menu.knobArrowButtonClicked();
 		Assert.Equal(1, Time.timeScale);
 		Assert.True(joystick.activeSelf);

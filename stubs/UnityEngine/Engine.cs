@@ -150,7 +150,6 @@ namespace UnityEngine {
 	}
 
 	public class AudioSource : Behaviour {
-		public AudioClip clip;
 		public bool isPlaying { get; private set; }
 
 		public void Play() {

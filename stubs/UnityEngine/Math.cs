@@ -50,10 +50,6 @@ namespace UnityEngine {
 		public static Vector3 Lerp(Vector3 a, Vector3 b, float t) {
 			return a + (b - a) * Mathf.Clamp01(t);
 		}
-
-		public override string ToString() {
-			return string.Format("({0:0.0}, {1:0.0}, {2:0.0})", x, y, z);
-		}
 	}
 
 	public struct Quaternion {

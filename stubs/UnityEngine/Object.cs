@@ -206,10 +206,6 @@ namespace UnityEngine {
 			get { return gameObject.audio; }
 		}
 
-		public Animation animation {
-			get { return gameObject.animation; }
-		}
-
 		public Renderer renderer {
 			get { return gameObject.renderer; }
 		}
