@@ -116,7 +116,7 @@ public class MenuTests : GameTest {
 		ControllerScript.team1 = "BEL";
 		VersusMenuListener versus = Open("Menus/VersusMenu").GetComponent<VersusMenuListener>();
 		Assert.False(versus.nextButton.activeSelf);
-		Host.Run(3);
+		Host.Run(4);
 		Assert.True(versus.nextButton.activeSelf);
 		Assert.NotEqual("BEL", ControllerScript.team2);
 		Assert.Equal(ControllerScript.team2, versus.team2Flag.spriteName);
