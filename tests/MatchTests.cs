@@ -343,6 +343,7 @@ public class MatchTests : GameTest {
 		StartMatch("BRA", "ESP");
 		GameObject shadow = GameObject.FindGameObjectWithTag("Shadow_Ball");
 		shadow.transform.parent.position = new Vector3(10, 0, 10);
+		shadow.transform.parent.rotation = Quaternion.Euler(0, 70, 30);
 		SmoothFollow follow = Scenes.Child<SmoothFollow>(null, "Follower");
 		Host.Run(5);
 		Assert.Equal(10, follow.transform.position.x, 1);

@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 using Xunit;
 
@@ -89,7 +90,15 @@ public class ServiceTests : GameTest {
 		ControllerScript.team2 = "ITA";
 		SharingDialogListener dialog = Scenes.Child<SharingDialogListener>(null, "SharingDialog");
 		dialog.ShareOnTwitter();
-		Assert.Contains("OpenURL https://twitter.com/intent/tweet?text=WOW..%20I%20just%20beat%20ITA%20in%20%23Footccer", Host.shown[Host.shown.Count - 1]);
+		string prefix = "OpenURL https://twitter.com/intent/tweet?text=";
+		string opened = Host.shown[Host.shown.Count - 1];
+		Assert.StartsWith(prefix, opened);
+		string query = opened.Substring(prefix.Length);
+		Assert.DoesNotContain(" ", query);
+		Assert.DoesNotContain("#", query);
+		string text = Uri.UnescapeDataString(query);
+		Assert.Equal(ControllerScript.getSocialSharingMessage(), text);
+		Assert.Contains(" ITA ", text);
 		dialog.Close();
 		Host.Frame();
 		Gone(dialog);

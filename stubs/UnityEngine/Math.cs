@@ -89,6 +89,10 @@ namespace UnityEngine {
 			get {
 				double sx = Math.Max(-1, Math.Min(1, 2 * (w * x - y * z)));
 				double ex = Math.Asin(sx);
+				// Gimbal lock at x = +-90: the whole turn is about y, and z is 0.
+				if (Math.Abs(sx) > 0.99999) {
+					return new Vector3(degrees(Math.Sign(sx) * Math.PI / 2), degrees(2 * Math.Atan2(y, w)), 0);
+				}
 				double ey = Math.Atan2(2 * (w * y + x * z), 1 - 2 * (x * x + y * y));
 				double ez = Math.Atan2(2 * (w * z + x * y), 1 - 2 * (x * x + z * z));
 				return new Vector3(degrees(ex), degrees(ey), degrees(ez));
