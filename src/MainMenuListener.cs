@@ -128,10 +128,6 @@ public class MainMenuListener : MonoBehaviour {
 		if (gameObject.name.Equals("Tournament")){
 			ControllerScript.isTorunament = true;
 			Application.LoadLevel("TeamSelectionScene");
-		}else if(gameObject.name.Equals("ChangeStadium")){
-			Instantiate(Resources.Load("Menus/StadiumSelectMenu"));
-			Destroy(this.transform.root.gameObject);
-
 		}
 		
         if (gameObject.name.Equals("RateUsButton"))

@@ -111,7 +111,7 @@ public class SettingsMenuListener : MonoBehaviour {
 			}
 			else if(gameObject.name.Equals("RemoveAds"))
 			{
-				
+				Instantiate(Resources.Load("SubMenus/RemoveAdsDialog"));
 			}
 			else if(gameObject.name.Equals("RestorePurchases"))
 			{

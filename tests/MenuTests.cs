@@ -63,6 +63,7 @@ public class MenuTests : GameTest {
 		Assert.Equal(AdConstants.States.OnMoreScreens, AdConstants.currentState);
 		Click("ChangeStadium");
 		Assert.Null(Named("ChangeStadium"));
+		Assert.Single(System.Array.FindAll(UnityEngine.Object.FindObjectsOfType(typeof(Transform)), t => t.name == "StadiumSelectMenu(Clone)"));
 
 		Scenes.Child<MainMenuListener>(null, "Tournament").moreGamesButton = new GameObject();
 		Host.Frame();
@@ -235,7 +236,12 @@ public class MenuTests : GameTest {
 		Click("RateUsButton");
 		Click("ltutorial");
 		Assert.NotNull(Find<TutorialManager>());
-		Assert.NotNull(Named("RemoveAds"));
+		Click("RemoveAds");
+		Find<ShopDialogListener>().confirmPurchaseButtonClicked();
+		Host.Frame();
+		Assert.NotNull(Named("RemoveAdsDialog(Clone)"));
+		Assert.Contains("Billing: " + GameConstants.INAPPKEY_REMOVEADS + " not paid", Host.shown);
+		Assert.True(StoreItemsManagerScript.shouldDisplayAds());
 		Click("CloseButton");
 		Assert.Null(Named("MusicButton"));
 
