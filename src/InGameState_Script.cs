@@ -86,6 +86,8 @@ public class InGameState_Script : MonoBehaviour {
 		GameConstants.isHalfTimeAnimationRunning = false;
 		EZReplayManager.get.stop();
 		ReplayCameraManagerScript.instance.showHUD();
+		GameStatsScript.ownTeamGoals = score_local;
+		GameStatsScript.otherTeamGoals = score_visiting;
 		Instantiate(Resources.Load("SubMenus/SummaryMenu"));
 	}
 
@@ -136,6 +138,8 @@ public class InGameState_Script : MonoBehaviour {
 			ControllerScript.recordAMatchWon();
 		}
 
+		GameStatsScript.ownTeamGoals = score_local;
+		GameStatsScript.otherTeamGoals = score_visiting;
 		Instantiate(Resources.Load("SubMenus/SummaryMenu"));
 	}
 }

@@ -131,7 +131,7 @@ public class SummaryMenuManager : MonoBehaviour {
 		else
 		{
 		
-		if(GameModeManager.mode == GameModeManager.GameMode.QUICK_MATCH)
+		if(GameModeManager.mode == GameModeManager.GameMode.QUICK_MATCH || GameModeManager.mode == GameModeManager.GameMode.LEAGUE)
 		{
 			Instantiate(Resources.Load("SubMenus/MatchEndMenu_Quick"));
 		}

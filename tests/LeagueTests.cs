@@ -4,7 +4,8 @@ using Xunit;
 public class LeagueTests : GameTest {
 
 	[Fact]
-	public void LeagueGoesFromTeamSelectionThroughMapAndCountryToTheMatch() {
+	public void LeagueGoesFromTeamSelectionThroughMapAndCountryToTheMatchAndItsEnd() {
+		ControllerScript.setGamePlayTimeFactor(1);
 		OpenMainMenu().PlayLeagueButtonClicked();
 		Host.Frame();
 		Named("TeamSelectMenu(Clone)").GetComponent<TeamSelectionMenuListener>().nextButtonClicked();
@@ -30,6 +31,17 @@ public class LeagueTests : GameTest {
 		Assert.Equal("Football_Match", Application.loadedLevelName);
 		Host.Frame();
 		Assert.Equal("ESP", Named("Team2Name").GetComponent<UILabel>().text);
+
+		Host.Run(61, 0.1f);
+		Click("btnSkip");
+		Find<SummaryMenuManager>().continueButtonClicked();
+		Host.Run(61, 0.1f);
+		SummaryMenuManager summary = Find<SummaryMenuManager>();
+		Host.Run(2.5f);
+		Assert.Equal("SUMMARY", summary.title.text);
+		summary.continueButtonClicked();
+		Host.Frame();
+		Assert.NotNull(Find<MatchEndMenuManager>());
 	}
 
 	[Fact]

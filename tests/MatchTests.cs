@@ -6,6 +6,8 @@ public class MatchTests : GameTest {
 	[Fact]
 	public void MatchRunsThroughHalfTimeAndFullTimeToTheMatchEndMenu() {
 		InGameState_Script game = StartMatch("BRA", "ESP");
+		game.score_local = 1;
+		game.score_visiting = 2;
 		Host.Run(59, 0.1f);
 		Assert.InRange(InGameState_Script.gameTime, 43, 45);
 		Host.Run(1.5f, 0.1f);
@@ -20,6 +22,7 @@ public class MatchTests : GameTest {
 		SummaryMenuManager summary = Find<SummaryMenuManager>();
 		Host.Run(2.5f);
 		Assert.Equal("HALF TIME", summary.title.text);
+		Assert.Equal("1 2", summary.goals_team1.text + " " + summary.goals_team2.text);
 		Assert.True(summary.content.activeSelf);
 		Assert.Equal(45, InGameState_Script.gameTime);
 
@@ -31,7 +34,7 @@ public class MatchTests : GameTest {
 		Scenes.Child<HalfTimeMenuListener>(null, "HalfTimeMenu").startMatchButtonClicked();
 		Assert.InRange(InGameState_Script.gameTime, 45.5f, 46);
 
-		game.score_visiting = 1;
+		game.score_visiting = 3;
 		Host.Run(60, 0.1f);
 		Assert.Equal(90, InGameState_Script.gameTime);
 		Assert.True(ControllerScript.isGameEnd);
@@ -42,6 +45,7 @@ public class MatchTests : GameTest {
 		summary = Find<SummaryMenuManager>();
 		Host.Run(2.5f);
 		Assert.Equal("SUMMARY", summary.title.text);
+		Assert.Equal("1 3", summary.goals_team1.text + " " + summary.goals_team2.text);
 		summary.continueButtonClicked();
 		Host.Frame();
 		Assert.NotNull(Find<MatchEndMenuManager>());
