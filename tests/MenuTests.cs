@@ -236,6 +236,7 @@ public class MenuTests : GameTest {
 		Click("RateUsButton");
 		Click("ltutorial");
 		Assert.NotNull(Find<TutorialManager>());
+		Assert.NotNull(Named("RemoveAds"));
 		Click("RemoveAds");
 		Find<ShopDialogListener>().confirmPurchaseButtonClicked();
 		Host.Frame();
