@@ -169,6 +169,9 @@ public class AdManager : MonoBehaviour
 					}
 					if (AdConstants.bOnPlayingShowAfterCount >= findRandomNumber ()) {
 						AdConstants.shouldBannerAdDisplay = true;
+						// Banners from other screens are hidden first, so only a main-menu banner
+						// shown in this pass stays.
+						HideBannerAds ();
 						for (int i=1; i<5; i++) {
 							AdConstants.adPriorityNumber = i;
 							BOnMainMenuAd ();
@@ -315,9 +318,6 @@ public class AdManager : MonoBehaviour
         {
             GameObject.FindGameObjectWithTag("UI").GetComponent<AmazonUIManager>().showAmazonBanner();
         }
-        // Banners are hidden right after being requested, so on the main menu a banner shown in
-        // this pass is removed at once.
-        HideBannerAds();
     }
 
 	public void IOnBecomeActiveAd ()
@@ -475,9 +475,9 @@ public class AdManager : MonoBehaviour
 			Application.OpenURL(AdConstants.moreGamesDeveloperAccountLink);
 		}
 		if (AdConstants.moreScreensFeatureGameLink != string.Empty && int.Parse (AdConstants.moreScreensFeatureGameLink) == AdConstants.adPriorityNumber && AdConstants.shouldAdDisplay) {
-			// The same field serves as both the priority slot and the URL, so it must parse as an
-			// integer and will be opened as that text.
-			Application.OpenURL(AdConstants.moreScreensFeatureGameLink);
+			// The slot comes from moreScreensFeatureGameLink but the URL opened is
+			// moreGamesFeatureLink.
+			Application.OpenURL(AdConstants.moreGamesFeatureLink);
 		}
 			
 	}

@@ -65,7 +65,10 @@ public class AdmobUIManager : MonoBehaviour
 	public void loadBannerAdmob ()
 	{
 		
-		// Each load creates a fresh top SmartBanner and replaces the previous reference.
+		// Each load creates a fresh top SmartBanner and destroys the one it replaces.
+		if (bannerView != null) {
+			bannerView.Destroy ();
+		}
 		bannerView = new BannerView (AdConstants.admobBannerId, AdSize.SmartBanner, AdPosition.Top);
 		request = new AdRequest.Builder().Build();
 		bannerView.LoadAd (request);

@@ -146,7 +146,7 @@ public class ControllerScript : MonoBehaviour
 		// Same connection check as GoogleDataSave. When not connected, the score is dropped.
 		if(GooglePlayConnection.state == GPConnectionState.STATE_CONNECTED)
 		{
-			Singletone<GooglePlayManager>.instance.submitScore(GameConstants.leaderBoardKey,score); 
+			Singletone<GooglePlayManager>.instance.submitScore(leaderboard_key,score); 
 		}
 	}
 	

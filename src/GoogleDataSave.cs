@@ -35,7 +35,7 @@ public class GoogleDataSave : MonoBehaviour {
 		// A score is sent only while connected. Otherwise it is dropped, not queued.
 		if(GooglePlayConnection.state == GPConnectionState.STATE_CONNECTED)
 		{
-			Singletone<GooglePlayManager>.instance.submitScore(GameConstants.leaderBoardKey,score); 
+			Singletone<GooglePlayManager>.instance.submitScore(leaderboard_key,score); 
 		}
 	}
 	

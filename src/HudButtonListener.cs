@@ -57,7 +57,7 @@ public class HudButtonListener : MonoBehaviour {
 			ControllerScript.sprintEnabled = false;
 		}
 		
-		sprintSlider.value = 1 - sprintCounter/ 100.0f;
+		sprintSlider.value = 1 - sprintCounter/ sprintDuration;
 
 		// Keyboard shortcut for kicking, fired every frame the key is held.
 		if (Input.GetKey("a")) {
@@ -120,7 +120,7 @@ public class HudButtonListener : MonoBehaviour {
 
 				sprintButton.spriteName = "goldenButton";
 				sprintButton.gameObject.GetComponent<UIButton>().normalSprite = "goldenButton";
-				sprintButton.gameObject.GetComponent<UIButton>().normalSprite = "goldenButton";
+				sprintButton.gameObject.GetComponent<UIButton>().pressedSprite = "goldenButton";
 				ControllerScript.playerGoldenShoeEnabled = true;
 			} else {
 				Instantiate(Resources.Load("SubMenus/GoldenShoeDialog"));
@@ -132,7 +132,7 @@ public class HudButtonListener : MonoBehaviour {
 			
 			sprintButton.spriteName = "normalButton";
 			sprintButton.gameObject.GetComponent<UIButton>().normalSprite = "normalButton";
-			sprintButton.gameObject.GetComponent<UIButton>().normalSprite = "normalButton";
+			sprintButton.gameObject.GetComponent<UIButton>().pressedSprite = "normalButton";
 			ControllerScript.playerGoldenShoeEnabled = false;
 		}
 	}

@@ -118,7 +118,7 @@ public class MoreGamesSlidingMenuManager : MonoBehaviour {
 	}
 
 
-	private void onDestroy()
+	private void OnDestroy()
 	{
 		if(Application.loadedLevelName.Equals("Football_Match"))
 		{

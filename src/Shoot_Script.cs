@@ -7,8 +7,9 @@ public class Shoot_Script : MonoBehaviour {
 	void Update () {
 		
 		
-		// Each touch overwrites both flags, so the last touch in the list decides them. With no
-		// touches they keep their previous values.
+		// The first touch sets or clears both flags and a later one can only set them, so a touch
+		// on the button counts whatever the other fingers do. With no touches they keep their
+		// previous values.
 		for(var i = 0; i < Input.touchCount; i++) {
 			
 			Touch t = Input.touches[i];
@@ -18,7 +19,7 @@ public class Shoot_Script : MonoBehaviour {
 
 				sphere.GetComponent<Sphere>().pressiPhoneShootButton = true;
 				
-			} else {
+			} else if(i == 0) {
 				
 				sphere.GetComponent<Sphere>().pressiPhoneShootButton = false;
 			}
@@ -29,7 +30,7 @@ public class Shoot_Script : MonoBehaviour {
 				
 				sphere.GetComponent<Sphere>().pressiPhoneShootButtonEnded = true;
 				
-			} else {
+			} else if(i == 0) {
 				
 				sphere.GetComponent<Sphere>().pressiPhoneShootButtonEnded = false;
 			}

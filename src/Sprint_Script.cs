@@ -10,8 +10,8 @@ public class Sprint_Script : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		
-		// As with shooting, the last touch decides. Sprint is on only while that touch is
-		// stationary on this button.
+		// As with shooting, a later touch can only set the flag. Sprint is on only while a touch
+		// is stationary on this button.
 		for(var i = 0; i < Input.touchCount; i++) {
 			
 			Touch t = Input.touches[i];
@@ -23,7 +23,7 @@ public class Sprint_Script : MonoBehaviour {
 				
 				Debug.Log("Sprint Pressed");
 				
-			} else {
+			} else if(i == 0) {
 				
 				ControllerScript.sprintEnabled = false;
 				

@@ -31,13 +31,18 @@ public class TeamSelectionManager : MonoBehaviour {
 			if(ControllerScript.isTorunament)
 			{
 				// Team names already set by an earlier round are kept; only empty names are
-				// filled.
+				// filled. The indices follow the kept names, an empty team 1 taking index 0.
+				indexOfTeam1 = Mathf.Max(0, Array.IndexOf(arrayOfTeamLogo, ControllerScript.team1));
 				if(ControllerScript.team2==string.Empty)
 				{
-					// Range's int upper bound is exclusive and the lower bound is 1, so in
-					// tournament mode team 2 never starts on index 0, which is team 1's default.
-					indexOfTeam2 = UnityEngine.Random.Range(1, arrayOfTeamLogo.Length);
+					// Range's int upper bound is exclusive and the lower bound is 1, so team 2 is
+					// drawn from the teams after team 1's, wrapping round, and is never team 1.
+					indexOfTeam2 = (indexOfTeam1 + UnityEngine.Random.Range(1, arrayOfTeamLogo.Length)) % arrayOfTeamLogo.Length;
 					ControllerScript.team2 = arrayOfTeamLogo[indexOfTeam2];
+				}
+				else
+				{
+					indexOfTeam2 = Array.IndexOf(arrayOfTeamLogo, ControllerScript.team2);
 				}
 
 				if(ControllerScript.team1==string.Empty)

@@ -24,6 +24,8 @@ public class TeamSelectionMenuListener : MonoBehaviour {
 		}
 
 		team1Logo.spriteName = ControllerScript.team1;
+		// The arrows step from the team shown.
+		indexOfTeam1 = System.Array.IndexOf(arrayOfTeamLogo, ControllerScript.team1);
 
 	}
 	

@@ -46,6 +46,12 @@ public class AdTests : GameTest {
 		ads.ChangeState();
 		Assert.Contains("AdMob banner hidden", Host.shown);
 		Assert.Contains("Amazon banner hidden", Host.shown);
+		// A main-menu banner shows after the others are hidden, and stays.
+		AdConstants.bOnMainMenuAdmob = "1";
+		ads.ChangeState();
+		Host.Frame();
+		ads.ChangeState();
+		Assert.Equal("AdMob banner " + AdConstants.admobBannerId, Host.shown[Host.shown.Count - 1]);
 
 		StoreItemsManagerScript.turnOffAds();
 		Host.Frame();
@@ -86,6 +92,9 @@ public class AdTests : GameTest {
 		admob.showAdmobBanner();
 		Assert.Equal(1, Count("AdMob banner " + AdConstants.admobBannerId));
 		Assert.False(AdConstants.shouldBannerAdDisplay);
+		// A later call loads a new banner in place of the shown one.
+		admob.showAdmobBanner();
+		Assert.Equal(1, Count("AdMob banner destroyed"));
 		admob.ShowInterstitalAdmob();
 		Host.Frame();
 		AdConstants.shouldAdDisplay = true;
@@ -179,6 +188,6 @@ public class AdTests : GameTest {
 		AdConstants.moreScreensFeatureGameLink = "2";
 		ads.ChangeState();
 		Assert.Equal(1, Count("OpenURL " + AdConstants.moreGamesDeveloperAccountLink));
-		Assert.Equal(1, Count("OpenURL 2"));
+		Assert.Equal(1, Count("OpenURL " + AdConstants.moreGamesFeatureLink));
 	}
 }

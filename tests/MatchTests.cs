@@ -279,7 +279,7 @@ public class MatchTests : GameTest {
 	}
 
 	[Fact]
-	public void TouchButtonsAreDecidedByTheLastTouch() {
+	public void TouchButtonsCountATouchOnThemWhateverOtherFingersDo() {
 		StartMatch("BRA", "ESP");
 		Sphere sphere = Find<Sphere>();
 		foreach (string name in new string[] { "Shoot", "Pass", "Sprint" }) {
@@ -305,10 +305,22 @@ public class MatchTests : GameTest {
 		Assert.True(sphere.pressiPhonePassButton);
 		Assert.False(sphere.pressiPhoneShootButton);
 
+		// A touch on a button counts whatever the other fingers do.
 		Host.touches = new Touch[] { new Touch { phase = TouchPhase.Ended, position = inside }, new Touch { phase = TouchPhase.Ended, position = outside } };
 		Host.Frame();
-		Assert.False(sphere.pressiPhoneShootButtonEnded);
+		Assert.True(sphere.pressiPhoneShootButtonEnded);
+		Assert.True(sphere.pressiPhonePassButton);
+		Host.touches = new Touch[] { new Touch { phase = TouchPhase.Stationary, position = inside }, new Touch { phase = TouchPhase.Moved, position = outside } };
+		Host.Frame();
+		Assert.True(sphere.pressiPhoneShootButton);
+		Assert.True(ControllerScript.sprintEnabled);
 		Assert.False(sphere.pressiPhonePassButton);
+
+		Host.touches = new Touch[] { new Touch { phase = TouchPhase.Ended, position = outside } };
+		Host.Frame();
+		Assert.False(sphere.pressiPhoneShootButtonEnded);
+		Assert.False(sphere.pressiPhoneShootButton);
+		Assert.False(ControllerScript.sprintEnabled);
 	}
 
 	[Fact]

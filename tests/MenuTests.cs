@@ -190,6 +190,12 @@ public class MenuTests : GameTest {
 		Assert.Equal(1, TorunametManagerScript.instance.tournamentProgressStatus);
 		Assert.Contains(ControllerScript.team2, new string[] { "BRA", "CAN", "CHN" });
 		Assert.NotNull(Named("UpArrow_1"));
+		// Team 1 steps past the drawn team 2, all the way round.
+		for (int i = 0; i < 10; i++) {
+			Click("DownArrow_1");
+			Assert.NotEqual(ControllerScript.team2, ControllerScript.team1);
+		}
+		Assert.Equal("BEL", ControllerScript.team1);
 
 		// A won match moves the tournament on and reloads team selection.
 		ControllerScript.winningTeam = "BEL";
@@ -202,6 +208,19 @@ public class MenuTests : GameTest {
 		Assert.Null(Named("UpArrow_1"));
 		Assert.Null(Named("DownArrow_1"));
 		Assert.Contains("Analytics START_SEMIFINAL_TOURNAMENT", Host.shown);
+
+		// With team 1 kept from before, team 2 is drawn from the other teams and the arrows step
+		// from team 1.
+		for (int i = 0; i < 50; i++) {
+			UnityEngine.Object.Destroy(Named("TournamentMenu(Clone)"));
+			Host.Frame();
+			ControllerScript.team1 = "BRA";
+			ControllerScript.team2 = string.Empty;
+			Open("Menus/TournamentMenu");
+			Assert.NotEqual("BRA", ControllerScript.team2);
+		}
+		Named("TournamentMenu(Clone)").GetComponent<TeamSelectionMenuListener>().upArrowClicked();
+		Assert.Equal("BEL", ControllerScript.team1);
 	}
 
 	[Fact]

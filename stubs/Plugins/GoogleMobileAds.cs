@@ -46,6 +46,10 @@ namespace GoogleMobileAds.Api {
 		public void Hide() {
 			Host.Show("AdMob banner hidden");
 		}
+
+		public void Destroy() {
+			Host.Show("AdMob banner destroyed");
+		}
 	}
 
 	public class InterstitialAd {

@@ -126,6 +126,10 @@ namespace UnityEngine {
 		public const float Deg2Rad = (float)(Math.PI / 180);
 		public const float Rad2Deg = (float)(180 / Math.PI);
 
+		public static int Max(int a, int b) {
+			return a > b ? a : b;
+		}
+
 		public static float Clamp01(float t) {
 			return t < 0 ? 0 : t > 1 ? 1 : t;
 		}
