@@ -44,7 +44,7 @@ public class AdManager : MonoBehaviour
 	{
 		// Returns a roll in 0..1 inclusive, so a configured chance of 1 always passes and a chance
 		// below 0 never does.
-		return(float)Random.Range (0.0f, 1.0f);
+		return Random.Range (0.0f, 1.0f);
 	}
 	
 	

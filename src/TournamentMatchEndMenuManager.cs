@@ -93,7 +93,7 @@ public class TournamentMatchEndMenuManager : MonoBehaviour {
 			AlertDialogManager.AlertDialogConfirmButtonClicked += AlertDialogConfirmButtonClicked;
 			AlertDialogManager.descriptionText="Are you sure you want to quit Tournament?";
 			AlertDialogManager.enableCloseButton=true;
-			GameObject newMenu= Instantiate(Resources.Load ("SubMenus/AlertDialog")) as GameObject;
+			Instantiate(Resources.Load ("SubMenus/AlertDialog"));
 			return;
 		}
 	}

@@ -31,11 +31,11 @@ public class VersusMenuListener : MonoBehaviour {
 	{
 		if(GameModeManager.mode.Equals(GameModeManager.GameMode.QUICK_MATCH))
 		{
-			GameObject newMenu= Instantiate(Resources.Load ("Menus/TeamSelectMenu")) as GameObject;
+			Instantiate(Resources.Load ("Menus/TeamSelectMenu"));
 		}else if(GameModeManager.mode.Equals(GameModeManager.GameMode.TOURNAMENT)){
-			GameObject newMenu= Instantiate(Resources.Load ("Menus/TorunamentLevelsMenu")) as GameObject;
+			Instantiate(Resources.Load ("Menus/TorunamentLevelsMenu"));
 		}else if(GameModeManager.mode.Equals(GameModeManager.GameMode.LEAGUE)){
-			GameObject newMenu= Instantiate(Resources.Load ("Menus/CountrySelectionMenu")) as GameObject;
+			Instantiate(Resources.Load ("Menus/CountrySelectionMenu"));
 		}
 		// The new menu is created before this one's root is removed, so there is always a menu on
 		// screen.
