@@ -70,8 +70,8 @@ public class HudButtonListener : MonoBehaviour {
 	public void pauseButtonClicked() {
 		if (Time.timeScale > 0.0f) {
 			Instantiate(Resources.Load("SubMenus/PauseMenu"));
-			GameObject gameObject = GameObject.FindGameObjectWithTag("UI");
-			if(gameObject != null) { 
+			GameObject ui = GameObject.FindGameObjectWithTag("UI");
+			if(ui != null) { 
 				AdConstants.currentState = AdConstants.States.OnPause; 
 				GameObject.FindGameObjectWithTag("UI").GetComponent<AdManager>().ChangeState();
 			} 
