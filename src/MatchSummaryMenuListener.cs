@@ -80,7 +80,7 @@ public class MatchSummaryMenuListener : MonoBehaviour {
 		// next match.
 		if(gameObject.name == "RematchLabel" && ControllerScript.isTorunament) {
 			
-			if(ControllerScript.winningTeam.Equals(ControllerScript.team1) && TorunametManagerScript.instance.tournamentProgressStatus != 3) {
+			if(ControllerScript.winningTeam.Equals(ControllerScript.team1) && TorunametManagerScript.instance.tournamentProgressStatus != TorunametManagerScript.depthOfTournament) {
 				gameObject.GetComponent<UISprite>().spriteName = "nextMatchButtonTitle";
 			} 
 		}
@@ -114,7 +114,7 @@ public class MatchSummaryMenuListener : MonoBehaviour {
 					
 					// Progress is capped at 3; a win at 3 still reloads team selection without
 					// incrementing.
-					if(TorunametManagerScript.instance.tournamentProgressStatus < 3) {
+					if(TorunametManagerScript.instance.tournamentProgressStatus < TorunametManagerScript.depthOfTournament) {
 						TorunametManagerScript.instance.tournamentProgressStatus++;
 					} 
 					

@@ -159,7 +159,7 @@ public class TeamSelectionManager : MonoBehaviour {
 		if(ControllerScript.isTorunament){
 			// Semifinal (2) and final (3) rounds lock team 1 by removing its arrows.
 			if(TorunametManagerScript.instance.tournamentProgressStatus==2 ||
-			   TorunametManagerScript.instance.tournamentProgressStatus==3)
+			   TorunametManagerScript.instance.tournamentProgressStatus==TorunametManagerScript.depthOfTournament)
 			{
 				Destroy(arrowUp1.gameObject);
 				Destroy(arrowDown1.gameObject);
@@ -174,7 +174,7 @@ public class TeamSelectionManager : MonoBehaviour {
 				tournamentCaption.spriteName = "tournament_semiFinal";
 				GoogleAnalytics.instance.LogScreen("START_SEMIFINAL_TOURNAMENT");
 
-			}else if(TorunametManagerScript.instance.tournamentProgressStatus==3)
+			}else if(TorunametManagerScript.instance.tournamentProgressStatus==TorunametManagerScript.depthOfTournament)
 			{
 				tournamentCaption.spriteName = "tournament_Final";
 				GoogleAnalytics.instance.LogScreen("START_FINAL_TOURNAMENT");
